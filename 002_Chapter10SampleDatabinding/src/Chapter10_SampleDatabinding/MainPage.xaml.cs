@@ -8,7 +8,7 @@ namespace Chapter10_SampleDatabinding
     public partial class MainPage : UserControl
     {
         /// <summary>
-        /// Builds the page from MainPage.xaml; the list box starts empty here.
+        /// Builds the page from MainPage.xaml; its list box shows the WeatherDataCollection resource.
         /// </summary>
         public MainPage()
         {
