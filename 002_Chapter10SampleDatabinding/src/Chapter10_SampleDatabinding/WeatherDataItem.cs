@@ -42,8 +42,8 @@ namespace Chapter10_SampleDatabinding
 
         void MakeTemperatures(ref double High, ref double Low)
         {
-            High = Convert.ToDouble(RND.Next(10, 40));
-            // Next has an exclusive upper bound, so High is 10 to 39 and Low is 10 to High - 1,
+            High = Convert.ToDouble(RND.Next(11, 40));
+            // Next has an exclusive upper bound, so High is 11 to 39 and Low is 10 to High - 1,
             // always below High; e.g. High 25 gives Low 10 to 24.
             Low = Convert.ToDouble(RND.Next(10, Convert.ToInt32(High)));
         }
