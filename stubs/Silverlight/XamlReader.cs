@@ -110,7 +110,7 @@ namespace System.Windows
                 }
                 else
                 {
-                    Set(target, target.GetType().GetProperty("Content"), this.Build(child));
+                    ((UserControl)target).Content = (FrameworkElement)this.Build(child);
                 }
             }
 
