@@ -70,9 +70,7 @@ namespace Chapter10_SampleDatabinding
                 WeatherDataItem sampleItem = new WeatherDataItem();
 
                 {
-                    string lItem = "ITEM ";
-                    lItem += i.ToString();
-                    sampleItem.GeneralReport = lItem + ": This is a sample weather report which can contain a lot of text as you would expect a weather report to contain.";
+                    sampleItem.GeneralReport = "ITEM " + i.ToString() + ": This is a sample weather report which can contain a lot of text as you would expect a weather report to contain.";
 
                     // temperture
                     double High = double.NaN;
